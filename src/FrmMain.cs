@@ -768,7 +768,7 @@ namespace Exos
             }
 			catch(Exception ex)
 			{
-				SystemInfo.CMsgBox(ex.Message, EnMsg.Exclamation);
+				SystemInfo.ShowMessage(ex.Message, EnMsg.Exclamation);
 			}
 		}
 		
@@ -2700,15 +2700,15 @@ namespace Exos
 				// later is dropped by the next clear.
 				SystemInfo.CDelay(600);
 				
-				ClsSerial.cHEXs = ClsReceive.ByteSize;
+				ClsSerial.HexCount = ClsReceive.ByteSize;
 				// The reply length alone decides the board type: 43 bytes means ALX and 51 means
 				// KSM. Any other length counts as no device on this port.
-				if (ClsSerial.cHEXs == 43 || ClsSerial.cHEXs == 51) {
+				if (ClsSerial.HexCount == 43 || ClsSerial.HexCount == 51) {
 
 					ClsReceive.HexData = ClsReceive.Byte;
 					ClsReceive.CArrayHex();
 					
-					if (ClsSerial.cHEXs == 43) {
+					if (ClsSerial.HexCount == 43) {
 						SystemInfo.Board = "ALX";
 					} else {
 						SystemInfo.Board = "KSM";
@@ -2716,7 +2716,7 @@ namespace Exos
 					
 					// The last byte of the packet is passed to the checksum test, and the result
 					// decides whether the reply is valid.
-					ClsReceive.Act = ClsSerial.MfChkSum(ClsReceive.arrHexExos[ClsSerial.cHEXs - 1]);
+					ClsReceive.Act = ClsSerial.MfChkSum(ClsReceive.arrHexExos[ClsSerial.HexCount - 1]);
 					// ActOn only shows that a reply of the right length arrived; Act also needs
 					// the checksum. TimeSendData drops the connection as soon as ActOn is false.
 					ClsReceive.ActOn = true;
@@ -2803,14 +2803,14 @@ namespace Exos
                 sPort.Write(sd, 0, sd.Length);
                 SystemInfo.CDelay(500);
 
-                ClsSerial.cHEXs = ClsReceive.ByteSize;
+                ClsSerial.HexCount = ClsReceive.ByteSize;
 
-                if (ClsSerial.cHEXs == 43 || ClsSerial.cHEXs == 51)
+                if (ClsSerial.HexCount == 43 || ClsSerial.HexCount == 51)
                 {
                     ClsReceive.HexData = ClsReceive.Byte;
                     ClsReceive.CArrayHex();
                     
-                    if (ClsSerial.cHEXs == 43)
+                    if (ClsSerial.HexCount == 43)
                     {
                         SystemInfo.Board = "ALX";
                     }
@@ -2819,7 +2819,7 @@ namespace Exos
                         SystemInfo.Board = "KSM";
                     }
                     
-                    ClsReceive.Act = ClsSerial.MfChkSum(ClsReceive.arrHexExos[ClsSerial.cHEXs - 1]);
+                    ClsReceive.Act = ClsSerial.MfChkSum(ClsReceive.arrHexExos[ClsSerial.HexCount - 1]);
                     ClsReceive.ActOn = true;
                 }
             }

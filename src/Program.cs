@@ -1,0 +1,23 @@
+using System;
+using System.Windows.Forms;
+using Exos.Properties;
+
+namespace Exos
+{
+    static class Program
+    {
+        /// <summary>
+        /// StartOpen shows the window at start; otherwise it starts minimised, and the Minimize
+        /// setting then decides whether it lives in the tray or on the taskbar.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            FrmMain frm = new FrmMain();
+            if (!Settings.Default.StartOpen) frm.WindowState = FormWindowState.Minimized;
+            Application.Run(frm);
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Exos.Tests
+{
+    /// <summary>
+    /// Reaches the forms' private controls and handlers, and starts every test from the default
+    /// settings with the logs in a fresh folder.
+    /// </summary>
+    public abstract class FormTest : IDisposable
+    {
+        protected readonly string LogDir = Path.Combine(Path.GetTempPath(), "exos-test-" + Guid.NewGuid().ToString("N"));
+
+        protected FormTest()
+        {
+            Directory.CreateDirectory(LogDir);
+            Properties.Settings.Default.Reset();
+            Properties.Settings.Default.LogPath = LogDir;
+            ClsLogs.csvPath = LogDir;
+        }
+
+        public virtual void Dispose()
+        {
+            Properties.Settings.Default.Reset();
+        }
+
+        protected static T Get<T>(object o, string name)
+        {
+            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+        }
+
+        protected static object Call(object o, string name, params object[] args)
+        {
+            return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
+        }
+
+        /// <summary>Pumps the message loop for ms milliseconds, so timers tick.</summary>
+        protected static void Pump(int ms)
+        {
+            SystemInfo.CDelay(ms);
+        }
+    }
+}
