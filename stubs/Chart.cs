@@ -110,8 +110,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
 
         /// <summary>
-        /// The plot runs from a left margin of a twentieth of the width (where the real chart keeps
-        /// its inner margin) plus the Y labels, to the right edge; Y spans the series' own range.
+        /// The plot keeps a margin of a twentieth of the width on either side (as the real chart keeps
+        /// an inner margin), and the Y labels left of it; Y spans the series' own range.
         /// </summary>
         void DrawSeries(Graphics g, ChartArea area, Series s)
         {
@@ -138,7 +138,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
             }
 
-            float plotTop = 3, plotBottom = Height - 3, plotWidth = Width - 2 - left;
+            float plotTop = 3, plotBottom = Height - 3, plotWidth = Width - Width / 20f - left;
             int n = s.Points.Count;
             PointF[] pts = new PointF[n];
             for (int i = 0; i < n; i++)

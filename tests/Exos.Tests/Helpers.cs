@@ -44,5 +44,23 @@ namespace Exos.Tests
         {
             SystemInfo.CDelay(ms);
         }
+
+        /// <summary>Pumps the message loop until done holds, for at most ms milliseconds.</summary>
+        protected static bool PumpUntil(Func<bool> done, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done() && DateTime.Now < end) SystemInfo.CDelay(50);
+            return done();
+        }
+
+        /// <summary>Shows the main window on the device stand-in's port and waits for its readings.</summary>
+        protected static FrmMain Connect()
+        {
+            Properties.Settings.Default.ComPort = DeviceStandIn.Link;
+            FrmMain frm = new FrmMain();
+            frm.Show();
+            Assert.True(PumpUntil(() => Get<Label>(frm, "Cur4").Text != "", 6000), "no readings shown");
+            return frm;
+        }
     }
 }
