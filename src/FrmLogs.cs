@@ -1248,12 +1248,12 @@ namespace Exos {
         bool booSO = chkBxSoK.Checked;
         pSettings.StartWin = booSW;
         pSettings.StartOpen = booSO;
-        // The Run key value is deleted or written according to the start-with-Windows box.
-        // DeleteValue with false does not throw when the value is absent.
+        // The Run key value is written when the start-with-Windows box is checked and deleted when
+        // it is not. DeleteValue with false does not throw when the value is absent.
         if(booSW) {
-          pRegRun.DeleteValue("TorvirixSystemMonitor2", false);
-        } else {
           pRegRun.SetValue("TorvirixSystemMonitor2", Application.ExecutablePath.ToString());
+        } else {
+          pRegRun.DeleteValue("TorvirixSystemMonitor2", false);
         }
         pSettings.Save();
       } catch {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -51,6 +52,33 @@ namespace Exos.Tests
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done() && DateTime.Now < end) SystemInfo.CDelay(50);
             return done();
+        }
+
+        /// <summary>Opens the settings dialog as the main window's Settings button does.</summary>
+        protected static FrmLogs OpenSettings(FrmMain frm)
+        {
+            Call(frm, "BtnSetup_Click", null, EventArgs.Empty);
+            Pump(100);
+            return Application.OpenForms.OfType<FrmLogs>().Last();
+        }
+
+        /// <summary>Answers the next message boxes, in turn, with the buttons of these texts.</summary>
+        protected static void AnswerPrompts(params string[] buttons)
+        {
+            int next = 0;
+            Timer t = new Timer { Interval = 200 };
+            t.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    foreach (Button b in f.Controls.OfType<Button>())
+                        if (b.Text.Replace("&", "") == buttons[next])
+                        {
+                            if (++next == buttons.Length) t.Dispose();
+                            b.PerformClick();
+                            return;
+                        }
+            };
+            t.Start();
         }
 
         /// <summary>Shows the main window on the device stand-in's port and waits for its readings.</summary>

@@ -103,5 +103,18 @@ namespace Exos.Tests
                 Assert.Equal("50.0", Settings.Default.MxCh0);
             }
         }
+    
+
+        [Fact]
+        public void ErrorLogWritesEachNewMessageOnce()
+        {
+            ClsLogs.String = "";
+            ClsLogs.CSaveLog("Port Scan : Connection error");
+            ClsLogs.CSaveLog("Port Scan : Connection error");
+            ClsLogs.CSaveLog("FrmMain.MsLoadSettings.Error");
+            string[] lines = System.IO.File.ReadAllLines(System.IO.Path.Combine(LogDir, "KSM2System.log"));
+            Assert.Equal(2, lines.Length);
+            Assert.Matches(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d Port Scan : Connection error$", lines[0]);
+        }
     }
 }
