@@ -7,8 +7,8 @@ namespace Exos
     static class Program
     {
         /// <summary>
-        /// StartOpen shows the window at start; otherwise it starts minimised, and the Minimize
-        /// setting then decides whether it lives in the tray or on the taskbar.
+        /// StartOpen shows the window at start; otherwise it is minimised once shown, and the
+        /// Minimize setting then decides whether it lives in the tray or on the taskbar.
         /// </summary>
         [STAThread]
         static void Main()
@@ -16,7 +16,7 @@ namespace Exos
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             FrmMain frm = new FrmMain();
-            if (!Settings.Default.StartOpen) frm.WindowState = FormWindowState.Minimized;
+            if (!Settings.Default.StartOpen) frm.Shown += (sender, e) => frm.WindowState = FormWindowState.Minimized;
             Application.Run(frm);
         }
     }
