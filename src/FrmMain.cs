@@ -58,6 +58,9 @@ namespace Exos
 		public FrmMain()
 		{
 			InitializeComponent();
+			// Mono's NotifyIcon(IContainer) does not add itself to the container, and a tray icon
+			// left to its finalizer hangs or crashes the exit. On Windows this Add does nothing.
+			components.Add(TrayIcon);
 		
 			// Chart1 is placed at a negative X and made wider than the form so the hidden X axis's
 			// left margin falls outside the visible area.

@@ -118,7 +118,9 @@ namespace Exos
 
         /// <summary>
         /// Board is written to settings and saved before the exit calls, so the stored value
-        /// matches the current one.
+        /// matches the current one. The exit may be chosen while CDelay pumps DoEvents, whose Mono
+        /// version drops the quit message Application.Exit posts, so the process is ended here
+        /// once the forms are closed.
         /// </summary>
         public static void CEndTMS()
         {
@@ -126,6 +128,7 @@ namespace Exos
             pSettings.Save();
             Application.ExitThread();
             Application.Exit();
+            Environment.Exit(0);
         }
         #endregion
 

@@ -24,6 +24,17 @@ namespace Exos.Tests
         }
 
         [Fact]
+        public void ClosedMainWindowTakesItsTrayIconAlong()
+        {
+            FrmMain frm = new FrmMain();
+            bool gone = false;
+            Get<NotifyIcon>(frm, "TrayIcon").Disposed += (sender, e) => gone = true;
+            frm.Show();
+            frm.Dispose();
+            Assert.True(gone, "the tray icon is left to its finalizer, which hangs the exit");
+        }
+
+        [Fact]
         public void AboutBoxShowsVersionAndText()
         {
             using (FrmAbout about = new FrmAbout())
