@@ -61,6 +61,14 @@ namespace Exos
 			// Mono's NotifyIcon(IContainer) does not add itself to the container, and a tray icon
 			// left to its finalizer hangs or crashes the exit. On Windows this Add does nothing.
 			components.Add(TrayIcon);
+			// Set before the window exists: once it does, Mono rebuilds the window when
+			// ShowInTaskbar changes, and then raises Load again.
+			SystemInfo.Minimize = pSettings.Minimize;
+			if (SystemInfo.Minimize == 0) {
+				ShowInTaskbar = false;
+			} else {
+				ShowInTaskbar = true;
+			}
 		
 			// Chart1 is placed at a negative X and made wider than the form so the hidden X axis's
 			// left margin falls outside the visible area.
@@ -87,12 +95,32 @@ namespace Exos
 			MsStartRunTimer();
 			MsSetTrayMenu();
 			MsStartOpenChart();
+			// Mono raises Load again each time it rebuilds the window (ShowInTaskbar changed while
+			// running), which would restart the uptime, the connection and the chart.
+			Load -= FrmMain_Load;
 		}
 		
 		void FrmMain_Resize(object sender, EventArgs e)
 		{
 			try
 			{
+				// Mono rebuilds the window when ShowInTaskbar changes (a switch in Settings). A rebuild
+				// within a resize throws out of it, a window rebuilt while minimized forgets that it
+				// was, and a rebuilt window keeps its child windows out of order (the chart strip
+				// covers the bottom strip) until it is shown again. So the change waits until the
+				// resize is over and is made on the restored window, which is then shown again and
+				// put back in its state.
+				if (Visible && ShowInTaskbar != (SystemInfo.Minimize != 0)) {
+					FormWindowState pState = WindowState;
+					BeginInvoke((MethodInvoker)(() => {
+						WindowState = FormWindowState.Normal;
+						ShowInTaskbar = SystemInfo.Minimize != 0;
+						Hide();
+						Show();
+						WindowState = pState;
+					}));
+					return;
+				}
 				// A Minimize setting of 0 means the window lives only in the tray: no taskbar
 				// button, and minimizing hides it.
 				if (SystemInfo.Minimize == 0) {
@@ -616,14 +644,20 @@ namespace Exos
 			}
 			// Show and Enable Main Form
 			if (WindowState == FormWindowState.Minimized) {
+				// Mono raises Resize while Show() still sees the window minimized, and
+				// FrmMain_Resize would hide it again, leaving later resizes short of its client area.
+				Resize -= FrmMain_Resize;
 				Show();
 				WindowState = FormWindowState.Normal;
+				Resize += FrmMain_Resize;
 				Focus();
 				return;
 			} else {
+				// Hidden first: Mono would otherwise read the state back as Normal while the window
+				// manager is still minimizing it, and the next double-click would not show it.
+				Hide();
 				// Windows state to minimized
 				WindowState = FormWindowState.Minimized;		// Hide Form
-				Hide();
 			}
 		}
 		
@@ -802,11 +836,6 @@ namespace Exos
 			// The next poll sends the standard request. MsSendReceiveHex sends any other SendHex
 			// value once, then goes back to this one.
 			ClsSerial.SendHex = ClsSerial.cHexREQ;
-			if (SystemInfo.Minimize == 0) {
-				ShowInTaskbar = false;
-			} else {
-				ShowInTaskbar = true;
-			}
 			SystemInfo.cStartTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", new CultureInfo("en-US"));
 		}
 

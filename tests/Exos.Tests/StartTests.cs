@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Exos.Properties;
@@ -32,6 +33,23 @@ namespace Exos.Tests
             frm.Show();
             frm.Dispose();
             Assert.True(gone, "the tray icon is left to its finalizer, which hangs the exit");
+        }
+
+        [Fact]
+        public void SwitchToTheTrayWhileShownKeepsTheWindowAndItsUptime()
+        {
+            using (FrmMain frm = new FrmMain())
+            {
+                frm.Show();
+                string start = SystemInfo.cStartTime;
+                Pump(1100);
+                SystemInfo.Minimize = 0;
+                frm.Size = new Size(610, 259);
+                Pump(300);
+                Assert.False(frm.ShowInTaskbar);
+                Assert.True(frm.Visible);
+                Assert.Equal(start, SystemInfo.cStartTime);
+            }
         }
 
         [Fact]
