@@ -61,8 +61,9 @@ namespace Exos
 			// Mono's NotifyIcon(IContainer) does not add itself to the container, and a tray icon
 			// left to its finalizer hangs or crashes the exit. On Windows this Add does nothing.
 			components.Add(TrayIcon);
-			// Set before the window exists: once it does, Mono rebuilds the window when
-			// ShowInTaskbar changes, and then raises Load again.
+			// Minimize is read here, before the window exists and before the resize below, which
+			// reads it too: once the window exists, a change of ShowInTaskbar makes Mono rebuild it.
+			// MsLoadSettings sets the same value again in Load.
 			SystemInfo.Minimize = pSettings.Minimize;
 			if (SystemInfo.Minimize == 0) {
 				ShowInTaskbar = false;
