@@ -331,8 +331,8 @@ namespace Exos
 					ClsSerial.ErrSendCnt = ClsSerial.ErrSendCnt + 1;
 				}
 
-				// After more than 3 misses in a row, or a reply of the wrong length, polling stops
-				// and TimeAutoOpen starts trying to reconnect.
+				// After more than 3 misses in a row, or a failed exchange, polling stops and
+				// TimeAutoOpen starts trying to reconnect.
 				if (ClsSerial.ErrSendCnt > 3 || ClsReceive.ActOn == false) {
 					ClsSerial.ActConn = false;
 					TimeSendData.Enabled = false;
@@ -2811,7 +2811,7 @@ namespace Exos
 
         /// <summary>
         /// One poll, with a 500 ms wait. The difference from MsCheckOpenPort is that a wrong length
-        /// leaves Act and ActOn unchanged.
+        /// or no reply clears Act but leaves ActOn unchanged, so TimeSendData counts it as a miss.
         /// </summary>
         void MsSendReceiveHex()
         {
@@ -2854,6 +2854,10 @@ namespace Exos
                     
                     ClsReceive.Act = ClsSerial.MfChkSum(ClsReceive.arrHexExos[ClsSerial.HexCount - 1]);
                     ClsReceive.ActOn = true;
+                }
+                else
+                {
+                    ClsReceive.Act = false;
                 }
             }
             catch (Exception)

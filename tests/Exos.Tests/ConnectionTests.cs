@@ -111,6 +111,10 @@ namespace Exos.Tests
             using (FrmMain frm = Connect())
             {
                 Label message = Get<Label>(frm, "labMessage");
+                device.Pause(true);
+                try { Assert.True(PumpUntil(() => message.Text == "Connecting...", 8000)); }
+                finally { device.Pause(false); }
+                Assert.True(PumpUntil(() => message.Text == "" && ClsSerial.ActConn, 8000));
                 device.Stop();
                 Assert.True(PumpUntil(() => message.Text == "Connecting...", 4000));
                 device.Start();

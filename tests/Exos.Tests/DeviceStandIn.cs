@@ -44,6 +44,12 @@ namespace Exos.Tests
             WaitFor(() => !File.Exists(Link));
         }
 
+        /// <summary>Stops or resumes socat: the port stays open, but nothing answers.</summary>
+        public void Pause(bool pause)
+        {
+            Process.Start("kill", (pause ? "-STOP " : "-CONT ") + socat.Id).WaitForExit();
+        }
+
         static void WaitFor(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(50);
