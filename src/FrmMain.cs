@@ -2106,11 +2106,12 @@ namespace Exos
             try
             {
                 MxMnALX[5] = 0;
-                // ALX flow is logged and tracked as decoded, with no unit conversion, but min/max
-                // still divide by 3.7853 in the non-zero unit mode.
+                // As for KSM, in the non-zero unit mode the reading is multiplied by 3.7853 for the
+                // log and min/max, and MsAlxMaxFlow and MsAlxMinFlow divide back for display.
                 float tmpa = (Convert.ToInt32(fHx, 16) / (float)10.0);
-                MxMnALX[5] = tmpa;
-                ClsLogs.arrTxCurAlx[5] = tmpa.ToString("0.0");
+                float tmpb = (SystemInfo.UnitAlx > 0) ? Convert.ToSingle(Math.Round(tmpa * (float)3.7853, 1)) : tmpa;
+                MxMnALX[5] = tmpb;
+                ClsLogs.arrTxCurAlx[5] = tmpb.ToString("0.0");
                 return tmpa.ToString("0.0") + " " + SystemInfo.UnitAlxFlw;
             }
             catch
@@ -2504,7 +2505,7 @@ namespace Exos
         }
 
         /// <summary>
-        /// Flow (slot 5), stored as decoded and divided by 3.7853 for display in the non-zero unit
+        /// Flow (slot 5), stored in LPM and divided by 3.7853 for display in the non-zero unit
         /// mode.
         /// </summary>
         void MsAlxMaxFlow()

@@ -64,6 +64,15 @@ namespace Exos.Tests
                 Assert.Equal("40.0", Settings.Default.AlxMxCh0);
                 Assert.Equal("", Settings.Default.AlxMxCh2);
             }
+            // In °F the device sends GPM; the log and min/max keep LPM, shown again in GPM.
+            using (new DeviceStandIn("ALX", "unit = F\n"))
+            using (FrmMain frm = Connect())
+            {
+                Assert.Equal("1.5 GPM", Get<Label>(frm, "Cur6").Text);
+                Assert.Equal("1.5", Get<Label>(frm, "Min6").Text);
+                Assert.Equal("1.5", Get<Label>(frm, "Max6").Text);
+                Assert.Equal("5.7", ClsLogs.arrTxCurAlx[5]);
+            }
         }
 
         [Fact]
