@@ -353,23 +353,24 @@ namespace Exos {
             arrNumU[i].Value = Convert.ToDecimal(Math.Round(arrTmpNUD[i]));
           }
           // A result below the 0.1 minimum is clamped to 0.1, and that flow alarm is turned off.
+          // One above the 2.7 maximum is clamped to 2.7.
           if(arrTmpFlow[0] < 0.1) {
             CkBxA6.Checked = false;
             arrNumU[6].Value = Convert.ToDecimal(0.1);
           } else {
-            arrNumU[6].Value = Convert.ToDecimal(Math.Round(arrTmpFlow[0], 1));
+            arrNumU[6].Value = Math.Min(Convert.ToDecimal(Math.Round(arrTmpFlow[0], 1)), arrNumU[6].Maximum);
           }
           if(arrTmpFlow[1] < 0.1) {
             CkBxR6.Checked = false;
             arrNumU[7].Value = Convert.ToDecimal(0.1);
           } else {
-            arrNumU[7].Value = Convert.ToDecimal(Math.Round(arrTmpFlow[1], 1));
+            arrNumU[7].Value = Math.Min(Convert.ToDecimal(Math.Round(arrTmpFlow[1], 1)), arrNumU[7].Maximum);
           }
           // The fan value is converted only in a temperature mode; a "%" duty value is left alone.
           if(labUnit.Text != "%") {
             TmpV = Convert.ToSingle(NrPWUpDn.Value) * 1.8f + 32f;
-            NrPWUpDn.Minimum = -4;
-            NrPWUpDn.Maximum = 248;
+            NrPWUpDn.Minimum = (CbBxFan.SelectedIndex == 1) ? -22 : -4;
+            NrPWUpDn.Maximum = (CbBxFan.SelectedIndex == 1) ? 194 : 248;
             NrPWUpDn.Value = Convert.ToDecimal(Math.Round(TmpV));
             labUnit.Text = (cDot + "F");
           }
@@ -388,13 +389,13 @@ namespace Exos {
             arrNumU[i].Value = Convert.ToDecimal(Math.Round(arrTmpNUD[i]));
           }
           // Converting from GPM to LPM does no clamping. This depends on 2.7 GPM times 3.7853
-          // staying close to the Celsius maximum of 20.
+          // staying under the Celsius maximum of 20.
           arrNumU[6].Value = Convert.ToDecimal(Math.Round(arrTmpFlow[0], 1));
           arrNumU[7].Value = Convert.ToDecimal(Math.Round(arrTmpFlow[1], 1));
           if(labUnit.Text != "%") {
             TmpV = (Convert.ToSingle(NrPWUpDn.Value) - 32f) / 1.8f;
-            NrPWUpDn.Minimum = -20;
-            NrPWUpDn.Maximum = 120;
+            NrPWUpDn.Minimum = (CbBxFan.SelectedIndex == 1) ? -30 : -20;
+            NrPWUpDn.Maximum = (CbBxFan.SelectedIndex == 1) ? 90 : 120;
             NrPWUpDn.Value = Convert.ToDecimal(Math.Round(TmpV));
             labUnit.Text = (cDot + "C");
           }

@@ -62,8 +62,11 @@ namespace Exos.Tests
             return Application.OpenForms.OfType<FrmLogs>().Last();
         }
 
-        /// <summary>Answers the next message boxes, in turn, with the buttons of these texts.</summary>
-        protected static void AnswerPrompts(params string[] buttons)
+        /// <summary>
+        /// Answers the next message boxes, in turn, with the buttons of these texts, until it is
+        /// disposed.
+        /// </summary>
+        protected static Timer AnswerPrompts(params string[] buttons)
         {
             int next = 0;
             Timer t = new Timer { Interval = 200 };
@@ -79,6 +82,7 @@ namespace Exos.Tests
                         }
             };
             t.Start();
+            return t;
         }
 
         /// <summary>Shows the main window on the device stand-in's port and waits for its readings.</summary>
