@@ -97,13 +97,11 @@ namespace Exos
 
                 DateTime dt = DateTime.Now;        
 
-                string pDate = DateTime.Now.ToString("yyyy-MM-dd");
-                string pTime = DateTime.Now.ToString("HH:mm:ss");
+                string pDate = dt.ToString("yyyy-MM-dd");
+                string pTime = dt.ToString("HH:mm:ss");
 
 
-                // The date in the file name and the row's date come from separate DateTime.Now
-                // reads, so a call at midnight can put a row dated one day into the other day's
-                // file.
+                // The file name and the row take their date from the same clock read.
                 string csvSavingPath = csvPath + "\\" + csvAlxName + dt.ToString("yyyy-MM-dd") + ".csv";
 
                 stringFormattedData = (pDate + "," + pTime) + theDataString + Environment.NewLine;
@@ -150,8 +148,8 @@ namespace Exos
                
                 DateTime dt = DateTime.Now;
 
-                string pDate = DateTime.Now.ToString("yyyy-MM-dd");
-                string pTime = DateTime.Now.ToString("HH:mm:ss");
+                string pDate = dt.ToString("yyyy-MM-dd");
+                string pTime = dt.ToString("HH:mm:ss");
 
                 string csvSavingPath = csvPath + "\\" + csvKsmName + dt.ToString("yyyy-MM-dd") + ".csv";
 
