@@ -12,7 +12,7 @@ namespace Exos {
 
     /// <summary>
     /// This is opened writable at construction, so the settings dialog can change the autostart
-    /// entry.
+    /// entry, and closed when the dialog closes.
     /// </summary>
     readonly Microsoft.Win32.RegistryKey pRegRun = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(
         @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
@@ -84,6 +84,7 @@ namespace Exos {
     private void FrmLogs_FormClosing(object sender, FormClosingEventArgs e) {
       MainSetButton.Enabled = true;
       ClsSerial.CloseSettingForm = true;
+      pRegRun?.Close();
     }
 
     private void BtnFolder_Click(object sender, EventArgs e) {
@@ -122,6 +123,7 @@ namespace Exos {
         Form Act = new Form() { TopMost = true };
         DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+        Act.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           // This clears the six channel min and max values, both in settings and in the live
@@ -146,6 +148,7 @@ namespace Exos {
         Form Act = new Form() { TopMost = true };
         DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+        Act.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           for(int i = 0; i < 6; i++) {
@@ -197,6 +200,7 @@ namespace Exos {
         Form Act = new Form() { TopMost = true };
         DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
+        Act.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           this.Cursor = Cursors.WaitCursor;

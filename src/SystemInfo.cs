@@ -111,6 +111,7 @@ namespace Exos
                          MessageBoxButtons.YesNo,
                          MessageBoxIcon.Exclamation,
                          MessageBoxDefaultButton.Button2);
+                f.Dispose();
 
                if (msg == DialogResult.Yes) return true;
                 else return false;
