@@ -241,10 +241,14 @@ namespace Exos
 					Hx = Hx + ByteRx[i].ToString("X2") + " ";
 				}
 				
-				ClsReceive.Byte += Hx;
-				// The running byte count is what identifies a complete packet: 43 bytes for ALX,
-				// 51 for KSM.
-				ClsReceive.ByteSize += rxSize;
+				// The polls clear the text and count under the same lock, so no bytes are lost
+				// between them.
+				lock (sPort) {
+					ClsReceive.Byte += Hx;
+					// The running byte count is what identifies a complete packet: 43 bytes for
+					// ALX, 51 for KSM.
+					ClsReceive.ByteSize += rxSize;
+				}
 
             }
 			catch
@@ -2707,8 +2711,10 @@ namespace Exos
 			try
 			{
 				// The receive buffer is cleared before the request so only this reply is counted.
-				ClsReceive.Byte = "";
-				ClsReceive.ByteSize = 0;
+				lock (sPort) {
+					ClsReceive.Byte = "";
+					ClsReceive.ByteSize = 0;
+				}
 				
 				if (sPort.IsOpen) {
 					sPort.Close();
@@ -2819,8 +2825,10 @@ namespace Exos
             try
             {
 				string Se = ClsSerial.cHexREQ;
-				ClsReceive.Byte = "";
-				ClsReceive.ByteSize = 0;
+				lock (sPort) {
+					ClsReceive.Byte = "";
+					ClsReceive.ByteSize = 0;
+				}
 				
 				sPort.DiscardInBuffer();
 				sPort.DiscardOutBuffer();
