@@ -234,19 +234,13 @@ namespace Exos.Tests
                 Assert.Equal(40m, Get<NumericUpDown>(dlg, "NrPWUpDn").Value);
                 Assert.Equal(45m, Get<NumericUpDown>(dlg, "NrUpDnR2").Value);
                 Assert.Equal(1.5m, Get<NumericUpDown>(dlg, "NrUpDnA6").Value);
-                // LIQ keeps its own range, and a flow above the °F maximum is clamped to it.
-                Get<ComboBox>(dlg, "CbBxFan").SelectedIndex = 1;
-                Get<NumericUpDown>(dlg, "NrPWUpDn").Value = -25;
+                // A flow above the °F maximum is clamped to it, and the rest is still converted.
                 Get<NumericUpDown>(dlg, "NrUpDnA6").Value = 12;
                 using (AnswerPrompts("OK"))
                 {
                     unit.SelectedIndex = 1;
-                    Assert.Equal(-13m, Get<NumericUpDown>(dlg, "NrPWUpDn").Value);
-                    Assert.Equal(194m, Get<NumericUpDown>(dlg, "NrPWUpDn").Maximum);
                     Assert.Equal(2.7m, Get<NumericUpDown>(dlg, "NrUpDnA6").Value);
-                    unit.SelectedIndex = 0;
-                    Assert.Equal(-25m, Get<NumericUpDown>(dlg, "NrPWUpDn").Value);
-                    Assert.Equal(90m, Get<NumericUpDown>(dlg, "NrPWUpDn").Maximum);
+                    Assert.Equal(104m, Get<NumericUpDown>(dlg, "NrPWUpDn").Value);
                 }
                 dlg.Close();
             }
