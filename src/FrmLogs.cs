@@ -373,10 +373,8 @@ namespace Exos {
           // The fan value is converted only in a temperature mode; a "%" duty value is left alone.
           if(labUnit.Text != "%") {
             TmpV = Convert.ToSingle(NrPWUpDn.Value) * 1.8f + 32f;
-            NrPWUpDn.Minimum = (CbBxFan.SelectedIndex == 1) ? -22 : -4;
-            NrPWUpDn.Maximum = (CbBxFan.SelectedIndex == 1) ? 194 : 248;
-            NrPWUpDn.Value = Convert.ToDecimal(Math.Round(TmpV));
-            labUnit.Text = (cDot + "F");
+            // The range and unit label follow the fan mode and the new unit.
+            MsViewTmpFan(CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round(TmpV)));
           }
         } else {
           cUnitTm = "C";
@@ -398,10 +396,7 @@ namespace Exos {
           arrNumU[7].Value = Convert.ToDecimal(Math.Round(arrTmpFlow[1], 1));
           if(labUnit.Text != "%") {
             TmpV = (Convert.ToSingle(NrPWUpDn.Value) - 32f) / 1.8f;
-            NrPWUpDn.Minimum = (CbBxFan.SelectedIndex == 1) ? -30 : -20;
-            NrPWUpDn.Maximum = (CbBxFan.SelectedIndex == 1) ? 90 : 120;
-            NrPWUpDn.Value = Convert.ToDecimal(Math.Round(TmpV));
-            labUnit.Text = (cDot + "C");
+            MsViewTmpFan(CbBxFan.SelectedIndex, Convert.ToDecimal(Math.Round(TmpV)));
           }
         }
       } catch(Exception ex) {
