@@ -28,7 +28,7 @@ namespace Exos
         /// <summary>
         /// Last message written by CSaveLog, used to suppress repeats.
         /// </summary>
-        public static string String;
+        public static string LastLogMsg;
         #endregion
 
         #region ----------- KSM Logging(Method) -----------
@@ -230,14 +230,14 @@ namespace Exos
 
         /// <summary>
         /// A message equal to the previous one is skipped, so a repeating error is logged once
-        /// until a different message arrives. String is updated only after a successful write. A
-        /// failure shows an Exclamation box.
+        /// until a different message arrives. LastLogMsg is updated only after a successful write.
+        /// A failure shows an Exclamation box.
         /// </summary>
         public static void CSaveLog(string ErrMsg)
         {
             try
             {
-                if (String == ErrMsg) return;
+                if (LastLogMsg == ErrMsg) return;
 
                 string fName = csvPath + "\\KSM2System.log";
                 string msgs;
@@ -262,7 +262,7 @@ namespace Exos
                     }
                 }
 
-                String = ErrMsg;
+                LastLogMsg = ErrMsg;
 
             }
             catch (Exception E)

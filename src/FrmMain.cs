@@ -831,7 +831,7 @@ namespace Exos
 			Cursor = Cursors.Arrow;
 			Text = pTitle;
 			SystemInfo.Board = pSettings.Board;
-			ClsLogs.String = "";
+			ClsLogs.LastLogMsg = "";
 			ClsSerial.ErrSendCnt = 0;
 			ClsReceive.Act = false;
 			

@@ -108,7 +108,7 @@ namespace Exos.Tests
         [Fact]
         public void ErrorLogWritesEachNewMessageOnce()
         {
-            ClsLogs.String = "";
+            ClsLogs.LastLogMsg = "";
             ClsLogs.CSaveLog("Port Scan : Connection error");
             ClsLogs.CSaveLog("Port Scan : Connection error");
             ClsLogs.CSaveLog("FrmMain.MsLoadSettings.Error");
