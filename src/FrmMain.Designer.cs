@@ -1095,7 +1095,7 @@ namespace Exos
 			this.TrayIcon.ContextMenuStrip = this.MnuTrayIcon;
 			this.TrayIcon.Icon = ((System.Drawing.Icon)(resources.GetObject("TrayIcon.Icon")));
 			this.TrayIcon.Visible = true;
-			this.TrayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TryIcon_MouseDoubleClick);
+			this.TrayIcon.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.TrayIcon_MouseDoubleClick);
 			// 
 			// TimeSendData
 			// 

@@ -642,7 +642,7 @@ namespace Exos
 			}
 		}
 
-		void TryIcon_MouseDoubleClick(object sender, MouseEventArgs e)
+		void TrayIcon_MouseDoubleClick(object sender, MouseEventArgs e)
 		{
 			if (pEndState) {
 				return;
