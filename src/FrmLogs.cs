@@ -120,10 +120,10 @@ namespace Exos {
     private void BtnKsmReset_Click(object sender, EventArgs e) {
       try {
         string strTmp = "Do you want to reset the Min and Max value?    ";
-        Form Act = new Form() { TopMost = true };
-        DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
+        Form owner = new Form() { TopMost = true };
+        DialogResult res = MessageBox.Show(owner, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-        Act.Dispose();
+        owner.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           // This clears the six channel min and max values, both in settings and in the live
@@ -145,10 +145,10 @@ namespace Exos {
     private void BtnAlxReset_Click(object sender, EventArgs e) {//KSX-0006
       try {
         string strTmp = "Do you want to reset the Min and Max value?    ";
-        Form Act = new Form() { TopMost = true };
-        DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
+        Form owner = new Form() { TopMost = true };
+        DialogResult res = MessageBox.Show(owner, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-        Act.Dispose();
+        owner.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           for(int i = 0; i < 6; i++) {
@@ -197,10 +197,10 @@ namespace Exos {
     private void BtnClose_Click(object sender, EventArgs e) {
       if(ClsSerial.ActConn == true) {
         string strTmp = "Do you want to disconnect ?    ";
-        Form Act = new Form() { TopMost = true };
-        DialogResult res = MessageBox.Show(Act, strTmp, "Settings",
+        Form owner = new Form() { TopMost = true };
+        DialogResult res = MessageBox.Show(owner, strTmp, "Settings",
           MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button2);
-        Act.Dispose();
+        owner.Dispose();
         //MessageBoxDefaultButton.Button2  가운데,  DefaultButton.Button3 오른쪽  Default 값은 왼쪽
         if(res == DialogResult.Yes) {
           this.Cursor = Cursors.WaitCursor;

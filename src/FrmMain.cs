@@ -2782,7 +2782,7 @@ namespace Exos
 		{
 			labMessage.Text = "Connecting...";
 
-			string Act = "COM0";
+			string port = "COM0";
 			ClsSerial.ActConn = false;
 			
 			ClsReceive.Act = false;
@@ -2792,26 +2792,26 @@ namespace Exos
             if (ClsSerial.Ports == 0) { return; }
 
 			if (ClsSerial.Ports == 1) {
-				Act = ClsSerial.arPort[0];
-				MsCheckOpenPort(Act);
+				port = ClsSerial.arPort[0];
+				MsCheckOpenPort(port);
 			}
 			else {
 				if (ClsSerial.ScanPort != "COM0") {
-					Act = ClsSerial.ScanPort;
-					MsCheckOpenPort(Act);
+					port = ClsSerial.ScanPort;
+					MsCheckOpenPort(port);
 				}
 				else
 				{
 					for (int i = 0; i < ClsSerial.Ports; i++) {
-						Act = ClsSerial.arPort[i];
-						MsCheckOpenPort(Act);
+						port = ClsSerial.arPort[i];
+						MsCheckOpenPort(port);
 						if (ClsReceive.Act) { break; }
 					}
 				}
 			}
 			
 			if (ClsReceive.Act) {
-				ClsSerial.ScanPort = Act;
+				ClsSerial.ScanPort = port;
 				ClsSerial.ActConn = true;
 			}
 		}
