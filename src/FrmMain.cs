@@ -1232,11 +1232,11 @@ namespace Exos
 						// The raw value counts tenths of a degree Celsius with an offset of 2000:
 						// 0x0960 = 2400 gives 40.0 °C, shown as 104.0 °F when UnitKsm > 0. The log
 						// and min/max always keep the Celsius value.
-						float tmpa = ((Convert.ToInt32(fHx, 16) - 2000) / (float)10.0);
+						float tmpa = ((Convert.ToInt32(fHx, 16) - 2000) / 10f);
 						MxMnKSM[n] = tmpa;
 						ClsLogs.arrTxCur[n] = tmpa.ToString("0.0");
                         if (SystemInfo.UnitKsm > 0) {
-                            tmpa = ((tmpa * (float)1.8000) + 32f);
+                            tmpa = ((tmpa * 1.8f) + 32f);
                         }
                         
 						fMSG = tmpa.ToString("0.0") + " " + cDot + SystemInfo.UnitKsmTmp;
@@ -1290,13 +1290,13 @@ namespace Exos
 			{
                 MxMnKSM[5] = 0;
                 // The raw value counts tenths: 0x007B = 123 gives 12.3.
-                float tmpa = (Convert.ToInt32(fHx, 16) / (float)10.0);
+                float tmpa = (Convert.ToInt32(fHx, 16) / 10f);
 
                 if (SystemInfo.UnitKsm > 0) {
                     // In the non-zero unit mode the reading is multiplied by 3.7853 before it goes
                     // to the log and min/max, so those always hold one unit. The display still
                     // shows the device's own unit, and MsKsmMaxFlow divides back by 3.7853.
-                    float tmpb = (tmpa * (float)3.7853);
+                    float tmpb = (tmpa * 3.7853f);
                     MxMnKSM[5] = Convert.ToSingle(Math.Round(tmpb, 1));
                     ClsLogs.arrTxCur[5] = tmpb.ToString("0.0");
                 } else {
@@ -1488,7 +1488,7 @@ namespace Exos
                     // degree by Convert.ToInt32. It is saved under channel key plus unit letter
                     // (e.g. "AL0" + unit) and only when it changes, so each tick does not rewrite
                     // the settings file.
-                    tmpa = Convert.ToInt32((Convert.ToInt32(fHx, 16) - 2000) / (float)10.0).ToString();
+                    tmpa = Convert.ToInt32((Convert.ToInt32(fHx, 16) - 2000) / 10f).ToString();
 					fMSG = string.Format("{0} {1}{2}", tmpa, cDot, T);
 					if (pSettings[fCh + T].ToString() != tmpa) {
 						pSettings[fCh + T] = tmpa;
@@ -1538,7 +1538,7 @@ namespace Exos
 				if (fHx == "AAAA") {
 					fMSG = "";
 				} else {
-                    float fRay = (Convert.ToInt32(fHx, 16) / (float)10.0);
+                    float fRay = (Convert.ToInt32(fHx, 16) / 10f);
                     tmpa = fRay.ToString();
                     fMSG = fRay.ToString("0.0 ") + SystemInfo.UnitKsmFlw;
 					if (pSettings[fCh + T].ToString() != tmpa) {
@@ -1660,7 +1660,7 @@ namespace Exos
                         MxVal = MxLog;
                     }
                     if (SystemInfo.UnitKsm > 0) {
-                        MxVal = ((MxVal * (float)1.8000) + 32f);
+                        MxVal = ((MxVal * 1.8f) + 32f);
                     }
                     MxL[i].Text = MxVal.ToString("0.0");
                 }
@@ -1707,7 +1707,7 @@ namespace Exos
                         MnVal = MnLog;
                     }
                     if (SystemInfo.UnitKsm > 0) {
-                        MnVal = ((MnVal * (float)1.8000) + 32f);
+                        MnVal = ((MnVal * 1.8f) + 32f);
                     }
                     MnL[i].Text = MnVal.ToString("0.0");
                 }
@@ -1846,7 +1846,7 @@ namespace Exos
                     MxVal = MxLog;
                 }
                 if (SystemInfo.UnitKsm > 0) {
-                    MxVal = (MxVal / (float)3.7853);
+                    MxVal = (MxVal / 3.7853f);
                 }
                 Max6.Text = MxVal.ToString("0.0");
 
@@ -1885,7 +1885,7 @@ namespace Exos
                     MnVal = MnLog;
                 }
                 if (SystemInfo.UnitKsm > 0) {
-                    MnVal = (MnVal / (float)3.7853);
+                    MnVal = (MnVal / 3.7853f);
                 }
                 Min6.Text = MnVal.ToString("0.0");
 
@@ -1908,7 +1908,7 @@ namespace Exos
 					// The threshold is in Fahrenheit in this mode, so it is converted back to the
 					// device's raw Celsius scale before comparing with the reading: raw 3040 =
 					// 104.0 °F gives 40.0 °C, which is raw 2400.
-					v2 = ((v2 - 2000) / (float)10.0 - 32) / (float)1.8000 * (float)10.0 + 2000;
+					v2 = ((v2 - 2000) / 10f - 32) / 1.8f * 10f + 2000;
                 }
 
                 // A sensor status code leaves the colour as it was, since there is no temperature
@@ -2053,12 +2053,12 @@ namespace Exos
 					default:
 						// The same raw scale as KSM: 0x0960 gives 40.0 °C. The log and min/max
 						// always keep the Celsius value.
-						float tmpa = ((Convert.ToInt32(fHx, 16) - 2000) / (float)10.0);
+						float tmpa = ((Convert.ToInt32(fHx, 16) - 2000) / 10f);
 						MxMnALX[n] = tmpa;
 						ClsLogs.arrTxCurAlx[n] = tmpa.ToString("0.0");
 
                         if (SystemInfo.UnitAlx > 0) {
-                            tmpa = ((tmpa * (float)1.8000) + 32f);
+                            tmpa = ((tmpa * 1.8f) + 32f);
                         }
                         fMSG = tmpa.ToString("0.0") + " " + cDot + SystemInfo.UnitAlxTmp;
                         break;
@@ -2112,8 +2112,8 @@ namespace Exos
                 MxMnALX[5] = 0;
                 // As for KSM, in the non-zero unit mode the reading is multiplied by 3.7853 for the
                 // log and min/max, and MsAlxMaxFlow and MsAlxMinFlow divide back for display.
-                float tmpa = (Convert.ToInt32(fHx, 16) / (float)10.0);
-                float tmpb = (SystemInfo.UnitAlx > 0) ? Convert.ToSingle(Math.Round(tmpa * (float)3.7853, 1)) : tmpa;
+                float tmpa = (Convert.ToInt32(fHx, 16) / 10f);
+                float tmpb = (SystemInfo.UnitAlx > 0) ? Convert.ToSingle(Math.Round(tmpa * 3.7853f, 1)) : tmpa;
                 MxMnALX[5] = tmpb;
                 ClsLogs.arrTxCurAlx[5] = tmpb.ToString("0.0");
                 return tmpa.ToString("0.0") + " " + SystemInfo.UnitAlxFlw;
@@ -2224,10 +2224,10 @@ namespace Exos
                 // in Fahrenheit it is rounded before the 32 is added.
                 if (hx1 != "0BB8")
                 {
-                    ArmTmp = (Convert.ToInt32(hx1, 16) - 2000) / (float)10.0;
+                    ArmTmp = (Convert.ToInt32(hx1, 16) - 2000) / 10f;
                     if (SystemInfo.UnitAlx > 0)
                     {
-                        ArmTmp = Math.Round(ArmTmp * (float)1.8000) + 32;
+                        ArmTmp = Math.Round(ArmTmp * 1.8f) + 32;
                     }
                     fMSG = ArmTmp.ToString() + " " + T;
                 }
@@ -2248,7 +2248,7 @@ namespace Exos
                 // it too.
                 if (fHx != "0000")
                 {
-                    fMSG = ((Convert.ToInt32(fHx, 16) / (float)10.0)).ToString("0.0") + " " + SystemInfo.UnitAlxFlw;
+                    fMSG = (Convert.ToInt32(fHx, 16) / 10f).ToString("0.0") + " " + SystemInfo.UnitAlxFlw;
                 }
                 return fMSG;
             }
@@ -2358,7 +2358,7 @@ namespace Exos
 						MxVal = MxLog;
 					}
                     if (SystemInfo.UnitAlx > 0) {
-                        MxVal = ((MxVal * (float)1.8000) + 32f);
+                        MxVal = ((MxVal * 1.8f) + 32f);
                     }
                     MxL[i].Text = MxVal.ToString("0.0");
                 }
@@ -2402,7 +2402,7 @@ namespace Exos
 						MnVal = MnLog;
 					}
                     if (SystemInfo.UnitAlx > 0) {
-                        MnVal = ((MnVal * (float)1.8000) + 32f);
+                        MnVal = ((MnVal * 1.8f) + 32f);
                     }
                     MnL[i].Text = MnVal.ToString("0.0");
                 }
@@ -2541,7 +2541,7 @@ namespace Exos
                     MxVal = MxLog;
                 }
                 if (SystemInfo.UnitAlx > 0) {
-                    MxVal = (MxVal / (float)3.7853);
+                    MxVal = (MxVal / 3.7853f);
                 }
                 Max6.Text = MxVal.ToString("0.0");
 
@@ -2581,7 +2581,7 @@ namespace Exos
                     MnVal = MnLog;
                 }
                 if (SystemInfo.UnitAlx > 0) {
-                    MnVal = (MnVal / (float)3.7853);
+                    MnVal = (MnVal / 3.7853f);
                 }
                 Min6.Text = MnVal.ToString("0.0");
 
