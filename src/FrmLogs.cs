@@ -18,10 +18,6 @@ namespace Exos {
         @"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
     private Exos.Properties.Settings pSettings = Exos.Properties.Settings.Default;
     private Button MainSetButton;
-    /// <summary>
-    /// The degree sign is added in front of C or F in unit labels.
-    /// </summary>
-    private string cDot = Convert.ToChar(176).ToString();  //176 is number for degree character
     private int cUnit;
     /// <summary>
     /// cUnitTm is a temperature unit. such as C.F
@@ -55,8 +51,8 @@ namespace Exos {
         TopMost = pSettings.AlwayTop;
         cTimeUnit = 1;
         CbBxUnit.Items.Clear();
-        CbBxUnit.Items.Add(cDot + "C, LPM");
-        CbBxUnit.Items.Add(cDot + "F, GPM");
+        CbBxUnit.Items.Add(SystemInfo.cDot + "C, LPM");
+        CbBxUnit.Items.Add(SystemInfo.cDot + "F, GPM");
 
         MsSetBoardForm();
         MsScanPortSet();
@@ -274,24 +270,24 @@ namespace Exos {
           //F
           iD = -22;
           iU = 194;
-          strUnit = (cDot + "F");
+          strUnit = (SystemInfo.cDot + "F");
         } else {
           //C
           iD = -30;
           iU = 90;
-          strUnit = (cDot + "C");
+          strUnit = (SystemInfo.cDot + "C");
         }
       } else { // Case CH1, CH2
         if(cUnit > 0) {
           //F
           iD = -4;
           iU = 248;
-          strUnit = (cDot + "F");
+          strUnit = (SystemInfo.cDot + "F");
         } else {
           //C
           iD = -20;
           iU = 120;
-          strUnit = (cDot + "C");
+          strUnit = (SystemInfo.cDot + "C");
         }
       }
       this.labUnit.Text = strUnit;
@@ -626,7 +622,7 @@ namespace Exos {
         //Label
         Label[] arrLab = { lab1, lab2, lab3, lab4, lab5, lab6 };
         for(int i = 0; i < 6; i++) {
-          arrLab[i].Text = (cDot + cUnitTm);
+          arrLab[i].Text = (SystemInfo.cDot + cUnitTm);
         }
         labFlow1.Text = cUnitFw;
         labFlow2.Text = cUnitFw;
@@ -829,24 +825,24 @@ namespace Exos {
           //F
           iD = -22;
           iU = 194;
-          strUnit = (cDot + "F");
+          strUnit = (SystemInfo.cDot + "F");
         } else {
           //C
           iD = -30;
           iU = 90;
-          strUnit = (cDot + "C");
+          strUnit = (SystemInfo.cDot + "C");
         }
       } else { // Case CH1, CH2
         if(cUnit > 0) {
           //F
           iD = -4;
           iU = 248;
-          strUnit = (cDot + "F");
+          strUnit = (SystemInfo.cDot + "F");
         } else {
           //C
           iD = -20;
           iU = 120;
-          strUnit = (cDot + "C");
+          strUnit = (SystemInfo.cDot + "C");
         }
       }
       this.labUnit.Text = strUnit;

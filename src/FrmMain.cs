@@ -38,10 +38,6 @@ namespace Exos
 		readonly string pTitle = SystemInfo.cVersion;
 
 		readonly string cErrMsg = "Connection failed!";
-        /// <summary>
-        /// Character 176 is the degree sign put in front of the temperature unit.
-        /// </summary>
-        readonly string cDot = Convert.ToChar(176).ToString();
         readonly string cArr = Convert.ToChar(9656).ToString();    // '▶'
 
 
@@ -1239,7 +1235,7 @@ namespace Exos
                             tmpa = ((tmpa * 1.8f) + 32f);
                         }
                         
-						fMSG = tmpa.ToString("0.0") + " " + cDot + SystemInfo.UnitKsmTmp;
+						fMSG = tmpa.ToString("0.0") + " " + SystemInfo.cDot + SystemInfo.UnitKsmTmp;
 	                    break;
 	            }
 				return fMSG;
@@ -1349,7 +1345,7 @@ namespace Exos
         {
 			try
 			{
-				string T = cDot + SystemInfo.UnitKsmTmp;
+				string T = SystemInfo.cDot + SystemInfo.UnitKsmTmp;
                 string fSet; decimal fVal;
                 // One value encodes the fan mode. 0..100 is a fixed duty in percent. The three
                 // bands 270..548, 570..848 and 870..1148 are automatic control following LIQ, CH1
@@ -1489,7 +1485,7 @@ namespace Exos
                     // (e.g. "AL0" + unit) and only when it changes, so each tick does not rewrite
                     // the settings file.
                     tmpa = Convert.ToInt32((Convert.ToInt32(fHx, 16) - 2000) / 10f).ToString();
-					fMSG = string.Format("{0} {1}{2}", tmpa, cDot, T);
+					fMSG = string.Format("{0} {1}{2}", tmpa, SystemInfo.cDot, T);
 					if (pSettings[fCh + T].ToString() != tmpa) {
 						pSettings[fCh + T] = tmpa;
 						pSettings.Save();
@@ -2060,7 +2056,7 @@ namespace Exos
                         if (SystemInfo.UnitAlx > 0) {
                             tmpa = ((tmpa * 1.8f) + 32f);
                         }
-                        fMSG = tmpa.ToString("0.0") + " " + cDot + SystemInfo.UnitAlxTmp;
+                        fMSG = tmpa.ToString("0.0") + " " + SystemInfo.cDot + SystemInfo.UnitAlxTmp;
                         break;
                 }
                 return fMSG;
@@ -2164,7 +2160,7 @@ namespace Exos
             try
             {
                 string fSet = "";
-                string T = cDot + SystemInfo.UnitAlxTmp;
+                string T = SystemInfo.cDot + SystemInfo.UnitAlxTmp;
                 long fSh = Convert.ToInt32(fHx, 16);
                 // Here the mode is a separate byte. Mode "01" is a fixed duty, and the others give
                 // a set-point temperature in one byte.
@@ -2216,7 +2212,7 @@ namespace Exos
         {
             try
             {
-                string T = cDot + SystemInfo.UnitAlxTmp;
+                string T = SystemInfo.cDot + SystemInfo.UnitAlxTmp;
                 double ArmTmp = 0;
                 string fMSG = "";
 
