@@ -138,7 +138,7 @@ namespace Exos {
       }
     }
 
-    private void BtnAlxReset_Click(object sender, EventArgs e) {//KSX-0006
+    private void BtnAlxReset_Click(object sender, EventArgs e) {
       try {
         string strTmp = "Do you want to reset the Min and Max value?    ";
         Form owner = new Form() { TopMost = true };
@@ -234,21 +234,21 @@ namespace Exos {
       }
     }
 
-    private void NrUpDnA4_Leave(object sender, EventArgs e) {//KSX-0006
+    private void NrUpDnA4_Leave(object sender, EventArgs e) {
       // The value is truncated down to a whole hundred when focus leaves. For example, 1250
       // becomes 1200. This matches the designer increment of 100.
       NrUpDnA4.Value = (Math.Truncate(NrUpDnA4.Value / 100)) * 100;
     }
 
-    private void NrUpDnA5_Leave(object sender, EventArgs e) {//KSX-0006
+    private void NrUpDnA5_Leave(object sender, EventArgs e) {
       NrUpDnA5.Value = (Math.Truncate(NrUpDnA5.Value / 100)) * 100;
     }
 
-    private void NrUpDnR4_Leave(object sender, EventArgs e) {//KSX-0006
-      NrUpDnR4.Value = (Math.Truncate(NrUpDnR4.Value / 100)) * 100; ;
+    private void NrUpDnR4_Leave(object sender, EventArgs e) {
+      NrUpDnR4.Value = (Math.Truncate(NrUpDnR4.Value / 100)) * 100;
     }
 
-    private void NrUpDnR5_Leave(object sender, EventArgs e) {//KSX-0006
+    private void NrUpDnR5_Leave(object sender, EventArgs e) {
       NrUpDnR5.Value = (Math.Truncate(NrUpDnR5.Value / 100)) * 100;
     }
 
@@ -785,7 +785,7 @@ namespace Exos {
       try {
         decimal decPi = 0;
         int iFan = 0;
-        // The bands below reverse the offsets from MsFanPowerSet. 270 to 548 means LIQ at -30 to
+        // The bands below reverse the offsets MsFanTemp adds. 270 to 548 means LIQ at -30 to
         // 248. A value outside every band falls back to mode 0 with a value of 0.
         iTmpSize = Convert.ToInt32(cHx[14] + cHx[15], 16); //Convert to Decimal unit
         if(0 <= iTmpSize && iTmpSize <= 100) {

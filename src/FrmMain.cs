@@ -38,7 +38,7 @@ namespace Exos
 		readonly string pTitle = SystemInfo.cVersion;
 
 		readonly string cErrMsg = "Connection failed!";
-        readonly string cArr = Convert.ToChar(9656).ToString();    // '▶'
+        readonly string cArr = Convert.ToChar(9656).ToString();    // '▸'
 
 
         /// <summary>
