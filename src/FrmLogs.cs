@@ -871,7 +871,7 @@ namespace Exos {
         // meter 0, nozzle 1.
         switch(cHx[18] + cHx[19]) {
           case "057E": fl = 0; nL = 0; break;
-          case "058E": fl = 0; nL = 1; break;
+          case "0582": fl = 0; nL = 1; break;
           case "0586": fl = 0; nL = 2; break;
           case "0646": fl = 1; nL = 0; break;
           case "064A": fl = 1; nL = 1; break;
@@ -885,7 +885,7 @@ namespace Exos {
           case "0772": fl = 4; nL = 0; break;
           case "0776": fl = 4; nL = 1; break;
           case "077A": fl = 4; nL = 2; break;
-          default: fl = 0; nL = 1; break; ;
+          default: fl = 0; nL = 1; break;
         }
         CbBxFlow.Enabled = true;
         CbBxNozle.Enabled = true;
