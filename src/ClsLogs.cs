@@ -102,7 +102,7 @@ namespace Exos
 
 
                 // The file name and the row take their date from the same clock read.
-                string csvSavingPath = csvPath + "\\" + csvAlxName + dt.ToString("yyyy-MM-dd") + ".csv";
+                string csvSavingPath = csvPath + "\\" + csvAlxName + pDate + ".csv";
 
                 stringFormattedData = (pDate + "," + pTime) + theDataString + Environment.NewLine;
                    
@@ -151,7 +151,7 @@ namespace Exos
                 string pDate = dt.ToString("yyyy-MM-dd");
                 string pTime = dt.ToString("HH:mm:ss");
 
-                string csvSavingPath = csvPath + "\\" + csvKsmName + dt.ToString("yyyy-MM-dd") + ".csv";
+                string csvSavingPath = csvPath + "\\" + csvKsmName + pDate + ".csv";
 
                 // Date and Time plus 14 fields from CLogsKSMData match the 16 header columns.
                 stringFormattedData = (pDate + "," + pTime) + theDataString + Environment.NewLine;

@@ -35,10 +35,9 @@ namespace Exos
         /// </summary>
         public static void CArrayHex()
         {
-            string sumHem = HexData;
             try
             {
-                string[] subHex = sumHem.Split(new char[] {' '});
+                string[] subHex = HexData.Split(' ');
                 for (int i = 0; i < ClsSerial.HexCount; i++)
                 {
                

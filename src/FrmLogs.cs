@@ -443,26 +443,24 @@ namespace Exos {
           // The form is resized to fit the group boxes for the board type. The minimize choice is
           // loaded into both selectors, so either board shows the same value.
           Size = new Size(649, 503);
-          bool booKsm = true;
-          gpBoxAlx.Visible = !booKsm;
-          this.gpBxAlarm.Visible = booKsm;
-          this.gpBxRelay.Visible = booKsm;
-          this.gpBxFan.Visible = booKsm;
-          this.gpBxPmp.Visible = booKsm;
-          this.gpBxFw.Visible = booKsm;
-          this.gpBxOpt.Visible = booKsm;
+          gpBoxAlx.Visible = false;
+          this.gpBxAlarm.Visible = true;
+          this.gpBxRelay.Visible = true;
+          this.gpBxFan.Visible = true;
+          this.gpBxPmp.Visible = true;
+          this.gpBxFw.Visible = true;
+          this.gpBxOpt.Visible = true;
           this.CbBxApp.SelectedIndex = pSettings.Minimize;
           this.cbBxAlxMin.SelectedIndex = pSettings.Minimize;
         } else {
           Size = new Size(432, 370);
-          bool booAlx = false;
-          gpBoxAlx.Visible = !booAlx;
-          this.gpBxAlarm.Visible = booAlx;
-          this.gpBxRelay.Visible = booAlx;
-          this.gpBxFan.Visible = booAlx;
-          this.gpBxPmp.Visible = booAlx;
-          this.gpBxFw.Visible = booAlx;
-          this.gpBxOpt.Visible = booAlx;
+          gpBoxAlx.Visible = true;
+          this.gpBxAlarm.Visible = false;
+          this.gpBxRelay.Visible = false;
+          this.gpBxFan.Visible = false;
+          this.gpBxPmp.Visible = false;
+          this.gpBxFw.Visible = false;
+          this.gpBxOpt.Visible = false;
           this.CbBxApp.SelectedIndex = pSettings.Minimize;
           this.cbBxAlxMin.SelectedIndex = pSettings.Minimize;
         }

@@ -163,14 +163,14 @@ namespace Exos
 		{
 			try
 			{
-				FrmLogs ads = new FrmLogs(BtnSetup);
+				FrmLogs frmSettings = new FrmLogs(BtnSetup);
 				// The button stays disabled while the settings window is open. TimeSetOpen polls
 				// the flags that window sets, until CloseSettingForm turns true.
 				BtnSetup.Enabled = false;
 				ClsSerial.CSetPorts();
 				ClsSerial.CloseSettingForm = false;
 				TimeSetOpen.Enabled = true;
-				ads.Show();                              // Show Settings Window 
+				frmSettings.Show();                      // Show Settings Window 
 			}
 			catch
 			{
@@ -259,9 +259,8 @@ namespace Exos
 		{
 			try
 			{
-				SerialError errors = e.EventType;
 				string ErrMSG;
-				switch (errors)
+				switch (e.EventType)
 				{
 					case SerialError.Frame:
 						ErrMSG = "HardWare Framing Error!";
@@ -494,8 +493,8 @@ namespace Exos
 		{
 			try
 			{
-				bool blTmp;
-				bool blpd = false;
+				bool blLogs;
+				bool blSaved = false;
 				
 				// When the settings window saves, the new file name and interval (settings in
 				// seconds, timer in ms) are applied here. This is done before the re-entry guard
@@ -518,21 +517,21 @@ namespace Exos
 				ActTimeLogs = true;
 				if (SystemInfo.Board == "KSM")
 				{
-					blTmp = pSettings.Logs;
-					if (blTmp) {
-						blpd = ClsLogs.SaveKSMLogs();
+					blLogs = pSettings.Logs;
+					if (blLogs) {
+						blSaved = ClsLogs.SaveKSMLogs();
 					}
 				}
 				else
 				{
-					blTmp = pSettings.AlxLogs;
-					if (blTmp) {
-						blpd = ClsLogs.SaveALXLogs();
+					blLogs = pSettings.AlxLogs;
+					if (blLogs) {
+						blSaved = ClsLogs.SaveALXLogs();
 					}
 				}
 				
-				if (blTmp) {
-					if (blpd) {
+				if (blLogs) {
+					if (blSaved) {
 						// The image is only reassigned when it differs, so the PictureBox is not
 						// repainted every tick.
 						if (picBxLog.Image != Properties.Resources.log) {
@@ -614,7 +613,7 @@ namespace Exos
 			try
 			{
 				int tmpOpa = int.Parse(StripMnuCbo.Text);
-				pSettings["Opacity"] = tmpOpa;
+				pSettings.Opacity = tmpOpa;
 				pSettings.Save();
 				// The combo holds percentages from 35 to 100, and Opacity takes a fraction: "80"
 				// becomes 0.8.
