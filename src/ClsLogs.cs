@@ -87,8 +87,6 @@ namespace Exos
         {                                   // true, false
             try
             {
-                bool resultOpStatus = true;
-
                 if (!ClsSerial.ActConn) return (false);
 
                 string stringFormattedData;
@@ -122,7 +120,7 @@ namespace Exos
                        }
                     }
                 
-                return resultOpStatus;
+                return true;
             }
             catch
             {
@@ -139,8 +137,6 @@ namespace Exos
         {                                   // true, false
             try
             {
-                bool resultOpStatus = true;
-
                 if (!ClsSerial.ActConn) return (false);
 
                 string stringFormattedData;
@@ -174,7 +170,7 @@ namespace Exos
                  }
                     
                 }
-                return resultOpStatus;
+                return true;
             }
             catch
             {
